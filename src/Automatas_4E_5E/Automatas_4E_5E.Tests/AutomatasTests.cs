@@ -37,8 +37,9 @@ namespace Automatas_4E_5E.Tests
         {
             Find<CheckBox>(selector).Checked = true;
             Find<Button>("BtnCheck").PerformClick();
+            var status = Find<TextBox>("StatusAutomatas");
             var watch = Stopwatch.StartNew();
-            while (Find<TextBox>("StatusAutomatas").Text != "ok")
+            while (status.Text != "ok")
             {
                 Assert.True(watch.Elapsed < TimeSpan.FromMinutes(2), "the tournament did not finish");
                 Application.DoEvents();
