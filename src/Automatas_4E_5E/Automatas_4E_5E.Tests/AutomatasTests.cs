@@ -104,14 +104,14 @@ namespace Automatas_4E_5E.Tests
 
             RunTournament("Sel3E");
             Assert.Equal("956", Find<TextBox>("TxtNumAutomatas").Text);
-            Assert.Equal("0, 1, 2 | 1, 2, 1 | 0, 2, 2 |  | ", Find<TextBox>("TxtTheBest").Text);
-            Assert.Equal("3506", Find<TextBox>("TxtTheBestPoints").Text);
+            Assert.Equal("1, 1, 0 | 1, 2, 1 | 0, 2, 2 |  | ", Find<TextBox>("TxtTheBest").Text);
+            Assert.Equal("3051", Find<TextBox>("TxtTheBestPoints").Text);
             Assert.True(grid.Columns["E3"].Visible);
             Assert.False(grid.Columns["E4"].Visible);
         }
 
         [Fact]
-        public void CombatirAutomatasScoresTheThreePayoffs()
+        public void CombatirAutomatasScoresOneCycleOfThePayoffs()
         {
             var callar = new Automatas.AutomataCombate { Estados = new List<int> { 0, 0, 0, 0, 0, 0 } };
             var delatar = new Automatas.AutomataCombate { Estados = new List<int> { 1, 0, 0, 0, 0, 0 } };
@@ -120,6 +120,10 @@ namespace Automatas_4E_5E.Tests
             Assert.Equal(Tuple.Create(1, 1), form.CombatirAutomatas(delatar, delatar));
             Assert.Equal(Tuple.Create(8, 0), form.CombatirAutomatas(delatar, callar));
             Assert.Equal(Tuple.Create(0, 8), form.CombatirAutomatas(callar, delatar));
+
+            var alterna = new Automatas.AutomataCombate { Estados = new List<int> { 0, 1, 1, 1, 0, 0 } };
+            var ronda = new Automatas.AutomataCombate { Estados = new List<int> { 0, 1, 1, 0, 2, 2, 1, 0, 0 } };
+            Assert.Equal(Tuple.Create(27, 19), form.CombatirAutomatas(alterna, ronda));
         }
     }
 }

@@ -1450,7 +1450,7 @@ namespace Automatas_4E_5E
                 currentState1 = automata1.Estados[currentState1 * 3 + salida2 + 1];
                 currentState2 = automata2.Estados[currentState2 * 3 + salida1 + 1];
 
-                if (estados1.Contains(currentState1) && estados2.Contains(currentState2))
+                if (Enumerable.Range(0, estados1.Count).Any(k => estados1[k] == currentState1 && estados2[k] == currentState2))
                 {
                     if (isSecondStage)
                         break;
